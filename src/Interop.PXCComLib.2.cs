@@ -223,6 +223,23 @@ namespace PXCComLib
     public delegate void _IPXCPrinterEvents_OnStartPageEventHandler([In] int JobID, [In] int nPageNumber);
 
     /// <summary>
+    /// The .NET face of _IPXCPrinterEvents: one event per method. ComEventInterface is what makes
+    /// the runtime create _IPXCPrinterEvents_EventProvider for a COM object's events.
+    /// </summary>
+    [ComEventInterface(typeof(_IPXCPrinterEvents), typeof(_IPXCPrinterEvents_EventProvider))]
+    public interface _IPXCPrinterEvents_Event
+    {
+        event _IPXCPrinterEvents_OnStartDocEventHandler OnStartDoc;
+        event _IPXCPrinterEvents_OnStartPageEventHandler OnStartPage;
+        event _IPXCPrinterEvents_OnEndPageEventHandler OnEndPage;
+        event _IPXCPrinterEvents_OnEndDocEventHandler OnEndDoc;
+        event _IPXCPrinterEvents_OnFileSavedEventHandler OnFileSaved;
+        event _IPXCPrinterEvents_OnFileSentEventHandler OnFileSent;
+        event _IPXCPrinterEvents_OnErrorEventHandler OnError;
+        event _IPXCPrinterEvents_OnDocSpooledEventHandler OnDocSpooled;
+    }
+
+    /// <summary>
     /// Wraps a single signed 64-bit value so it is passed by value with 8-byte alignment, as
     /// RemoteSeek expects.
     /// </summary>

@@ -621,6 +621,92 @@ namespace PXCComLib
 
     }
 
+    internal sealed partial class _IPXCPrinterEvents_EventProvider
+    {
+        
+        /// <summary>
+        /// C# takes no plain methods as event accessors, so each event of _IPXCPrinterEvents_Event
+        /// is implemented here and forwards to the matching add or remove method.
+        /// </summary>
+        event _IPXCPrinterEvents_OnStartDocEventHandler _IPXCPrinterEvents_Event.OnStartDoc {
+            add { this.add_OnStartDoc(value); }
+            remove { this.remove_OnStartDoc(value); }
+        }
+        
+        event _IPXCPrinterEvents_OnStartPageEventHandler _IPXCPrinterEvents_Event.OnStartPage {
+            add { this.add_OnStartPage(value); }
+            remove { this.remove_OnStartPage(value); }
+        }
+        
+        event _IPXCPrinterEvents_OnEndPageEventHandler _IPXCPrinterEvents_Event.OnEndPage {
+            add { this.add_OnEndPage(value); }
+            remove { this.remove_OnEndPage(value); }
+        }
+        
+        event _IPXCPrinterEvents_OnEndDocEventHandler _IPXCPrinterEvents_Event.OnEndDoc {
+            add { this.add_OnEndDoc(value); }
+            remove { this.remove_OnEndDoc(value); }
+        }
+        
+        event _IPXCPrinterEvents_OnFileSavedEventHandler _IPXCPrinterEvents_Event.OnFileSaved {
+            add { this.add_OnFileSaved(value); }
+            remove { this.remove_OnFileSaved(value); }
+        }
+        
+        event _IPXCPrinterEvents_OnFileSentEventHandler _IPXCPrinterEvents_Event.OnFileSent {
+            add { this.add_OnFileSent(value); }
+            remove { this.remove_OnFileSent(value); }
+        }
+        
+        event _IPXCPrinterEvents_OnErrorEventHandler _IPXCPrinterEvents_Event.OnError {
+            add { this.add_OnError(value); }
+            remove { this.remove_OnError(value); }
+        }
+        
+        event _IPXCPrinterEvents_OnDocSpooledEventHandler _IPXCPrinterEvents_Event.OnDocSpooled {
+            add { this.add_OnDocSpooled(value); }
+            remove { this.remove_OnDocSpooled(value); }
+        }
+        
+        /// <summary>
+        /// Called by Dispose. Under the same lock as add and remove, every listed helper is
+        /// unadvised by its cookie and the connection point is released; both fields are then
+        /// cleared as the last remove does. It is cleanup, so a failure while disconnecting does
+        /// not escape.
+        /// </summary>
+        public void Finalize() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int helperNum = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < helperNum); i = (i + 1)) {
+                        _IPXCPrinterEvents_SinkHelper sinkHelper = ((_IPXCPrinterEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The interface callers create with new CPXCControlEx(): CoClass binds it to
+    /// CPXCControlExClass.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("52BA208B-57B1-483F-8DF3-361C3E80A14E")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(CPXCControlExClass))]
+    public interface CPXCControlEx : IPXCControlEx2
+    {
+    }
+
     /// <summary>
     /// ComImport class: creating it with new activates the COM object registered under this CLSID.
     /// Its extern members are dispatched by the runtime to that object.
@@ -639,6 +725,17 @@ namespace PXCComLib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(2)]
         public virtual extern void RemoveOrphanPrinters([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string pServerName, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string pPrinterName);
+    }
+
+    /// <summary>
+    /// The interface callers create with new CPXCPrinter(): CoClass binds it to CPXCPrinterClass.
+    /// It adds the printer's events to IPXCPrinter2 and declares nothing of its own.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("BD1CA3DC-AE33-4DEB-9810-9D9E3E74021F")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(CPXCPrinterClass))]
+    public interface CPXCPrinter : IPXCPrinter2, _IPXCPrinterEvents_Event
+    {
     }
 
     /// <summary>
@@ -729,6 +826,45 @@ namespace PXCComLib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(17)]
         public virtual extern void ShowSettings([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("PXCComLib.ULONG_PTR")] uint hParent, out bool bOK);
+        
+        /// <summary>
+        /// The printer's events. Their accessors have no managed body either: the runtime serves
+        /// them through _IPXCPrinterEvents_Event's provider.
+        /// </summary>
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IPXCPrinterEvents_OnStartDocEventHandler OnStartDoc;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IPXCPrinterEvents_OnStartPageEventHandler OnStartPage;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IPXCPrinterEvents_OnEndPageEventHandler OnEndPage;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IPXCPrinterEvents_OnEndDocEventHandler OnEndDoc;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IPXCPrinterEvents_OnFileSavedEventHandler OnFileSaved;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IPXCPrinterEvents_OnFileSentEventHandler OnFileSent;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IPXCPrinterEvents_OnErrorEventHandler OnError;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IPXCPrinterEvents_OnDocSpooledEventHandler OnDocSpooled;
+    }
+
+    /// <summary>
+    /// Base of IPXCControlEx2, which repeats no base member, so it declares none. It takes
+    /// IPXCControlEx2's IID, the one the object answers.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("52BA208B-57B1-483F-8DF3-361C3E80A14E")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    public interface IPXCControlEx
+    {
     }
 
     [System.Runtime.InteropServices.ComImportAttribute()]

@@ -148,12 +148,10 @@ namespace PXCComLib
                     this.Init();
                 }
                 _IPXCPrinterEvents_SinkHelper sinkHelper = new _IPXCPrinterEvents_SinkHelper();
-                int cookie = 0;
                 // Each handler gets its own helper and its own Advise, so the source calls every
                 // helper for every event and each helper forwards only its own delegate. If Advise
                 // throws, nothing has been added to the list yet.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 // The delegate is set after Advise returns. An event raised in between finds it
                 // null and is skipped, because the lock does not cover event dispatch.
                 sinkHelper.m_OnStartDocDelegate = value;
@@ -223,9 +221,7 @@ namespace PXCComLib
                     this.Init();
                 }
                 _IPXCPrinterEvents_SinkHelper sinkHelper = new _IPXCPrinterEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnStartPageDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -279,9 +275,7 @@ namespace PXCComLib
                     this.Init();
                 }
                 _IPXCPrinterEvents_SinkHelper sinkHelper = new _IPXCPrinterEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnEndPageDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -335,9 +329,7 @@ namespace PXCComLib
                     this.Init();
                 }
                 _IPXCPrinterEvents_SinkHelper sinkHelper = new _IPXCPrinterEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnEndDocDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -391,9 +383,7 @@ namespace PXCComLib
                     this.Init();
                 }
                 _IPXCPrinterEvents_SinkHelper sinkHelper = new _IPXCPrinterEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnFileSavedDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -447,9 +437,7 @@ namespace PXCComLib
                     this.Init();
                 }
                 _IPXCPrinterEvents_SinkHelper sinkHelper = new _IPXCPrinterEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnFileSentDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -503,9 +491,7 @@ namespace PXCComLib
                     this.Init();
                 }
                 _IPXCPrinterEvents_SinkHelper sinkHelper = new _IPXCPrinterEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnErrorDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -559,9 +545,7 @@ namespace PXCComLib
                     this.Init();
                 }
                 _IPXCPrinterEvents_SinkHelper sinkHelper = new _IPXCPrinterEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnDocSpooledDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }

@@ -133,7 +133,7 @@ namespace PXCComLib
         /// </summary>
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-            System.Guid _IPXCPrinterEvents_GUID = new System.Guid(new byte[] { 53, 210, 108, 53, 71, 241, 93, 71, 136, 88, 226, 147, 159, 154, 86, 51 });
+            System.Guid _IPXCPrinterEvents_GUID = typeof(_IPXCPrinterEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref _IPXCPrinterEvents_GUID, out tmp);
             this.m_ConnectionPoint = tmp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

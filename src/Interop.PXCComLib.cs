@@ -38,51 +38,51 @@ namespace PXCComLib
         /// Every helper carries eight delegate slots but only one is ever set. The null check turns
         /// the other seven callbacks into no-ops for this helper.
         /// </summary>
-        public void OnStartDoc(int printer, string fileName, string documentTitle) {
+        public void OnStartDoc(int JobID, string lpszDocName, string lpszAppName) {
             if ((m_OnStartDocDelegate != null)) {
-                m_OnStartDocDelegate(printer, fileName, documentTitle);
+                m_OnStartDocDelegate(JobID, lpszDocName, lpszAppName);
             }
         }
         
-        public void OnStartPage(int printer, int pageNumber) {
+        public void OnStartPage(int JobID, int nPageNumber) {
             if ((m_OnStartPageDelegate != null)) {
-                m_OnStartPageDelegate(printer, pageNumber);
+                m_OnStartPageDelegate(JobID, nPageNumber);
             }
         }
         
-        public void OnEndPage(int printer, int pageNumber) {
+        public void OnEndPage(int JobID, int nPageNumber) {
             if ((m_OnEndPageDelegate != null)) {
-                m_OnEndPageDelegate(printer, pageNumber);
+                m_OnEndPageDelegate(JobID, nPageNumber);
             }
         }
         
-        public void OnEndDoc(int printer, int result) {
+        public void OnEndDoc(int JobID, int bOK) {
             if ((m_OnEndDocDelegate != null)) {
-                m_OnEndDocDelegate(printer, result);
+                m_OnEndDocDelegate(JobID, bOK);
             }
         }
         
-        public void OnFileSaved(int printer, string fileName) {
+        public void OnFileSaved(int JobID, string lpszFileName) {
             if ((m_OnFileSavedDelegate != null)) {
-                m_OnFileSavedDelegate(printer, fileName);
+                m_OnFileSavedDelegate(JobID, lpszFileName);
             }
         }
         
-        public void OnFileSent(int printer, string fileName) {
+        public void OnFileSent(int JobID, string lpszFileName) {
             if ((m_OnFileSentDelegate != null)) {
-                m_OnFileSentDelegate(printer, fileName);
+                m_OnFileSentDelegate(JobID, lpszFileName);
             }
         }
         
-        public void OnError(int printer, int errorType) {
+        public void OnError(int JobID, int dwErrorCode) {
             if ((m_OnErrorDelegate != null)) {
-                m_OnErrorDelegate(printer, errorType);
+                m_OnErrorDelegate(JobID, dwErrorCode);
             }
         }
         
-        public void OnDocSpooled(int printer, string fileName, string documentTitle) {
+        public void OnDocSpooled(int JobID, string lpszDocName, string lpszAppName) {
             if ((m_OnDocSpooledDelegate != null)) {
-                m_OnDocSpooledDelegate(printer, fileName, documentTitle);
+                m_OnDocSpooledDelegate(JobID, lpszDocName, lpszAppName);
             }
         }
 
@@ -481,7 +481,7 @@ namespace PXCComLib
         }
         
         /// <summary>
-        /// A fresh helper is advised for the error handler. The errorType value is passed through
+        /// A fresh helper is advised for the error handler. The dwErrorCode value is passed through
         /// unchanged.
         /// </summary>
         public void add_OnError(_IPXCPrinterEvents_OnErrorEventHandler value) {
@@ -535,8 +535,8 @@ namespace PXCComLib
         }
         
         /// <summary>
-        /// A fresh helper is advised for the document-spooled handler. It receives the file name
-        /// and document title as the source sends them.
+        /// A fresh helper is advised for the document-spooled handler. It receives the document
+        /// name and application name as the source sends them.
         /// </summary>
         public void add_OnDocSpooled(_IPXCPrinterEvents_OnDocSpooledEventHandler value) {
             System.Threading.Monitor.Enter(this);
